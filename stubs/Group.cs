@@ -270,7 +270,7 @@ namespace LidorSystems.Collector
 			{
 				page.Visible = page == this.selectedPage;
 				if (page == this.selectedPage)
-					page.Bounds = new Rectangle(r.X, r.Y, Math.Max(0, r.Width), Math.Max(0, r.Height));
+					page.Place(new Rectangle(r.X, r.Y, Math.Max(0, r.Width), Math.Max(0, r.Height)));
 			}
 			this.Invalidate(true);
 		}
