@@ -5,6 +5,7 @@ namespace BarFeatures.Tests
 	using System;
 	using System.Collections.Generic;
 	using System.Drawing;
+	using System.IO;
 	using System.Reflection;
 	using System.Windows.Forms;
 	using LidorSystems.Collector;
@@ -88,6 +89,36 @@ namespace BarFeatures.Tests
 			timer.Stop();
 			timer.Dispose();
 			return seen;
+		}
+
+		/// <summary>Clicks a "..." button and picks the file in its open dialog; returns the file.</summary>
+		public static string PickImage(Button button)
+		{
+			string file = Path.Combine(Path.GetTempPath(), "bar-features-test.png");
+			using (Bitmap bmp = new Bitmap(8, 8))
+			{
+				using (Graphics g = Graphics.FromImage(bmp))
+					g.Clear(Color.Red);
+				bmp.Save(file);
+			}
+			Modal(button.PerformClick, dialog =>
+			{
+				foreach (Control c in AppearanceTests.All(dialog))
+					if (c is ComboBox && c.Width > 150 && !((ComboBox)c).Items.Contains(c.Text))
+						c.Text = file;
+				foreach (Control c in AppearanceTests.All(dialog))
+					if (c is Button && c.Text == "Open")
+						((Button)c).PerformClick();
+			});
+			return file;
+		}
+
+		/// <summary>The control as drawn, with what lies in it.</summary>
+		public static Bitmap Draw(Control control)
+		{
+			Bitmap bmp = new Bitmap(control.Width, control.Height);
+			control.DrawToBitmap(bmp, new Rectangle(0, 0, control.Width, control.Height));
+			return bmp;
 		}
 
 		public void Dispose()
