@@ -142,7 +142,10 @@ namespace LidorSystems.Collector
 		internal static void StatePair(bool selected, bool hover, ref Color light, ref Color dark)
 		{
 			if (selected)
-				light = Blend(light, dark, 0.5f);
+			{
+				light = Blend(light, dark, 0.7f);
+				dark = Blend(dark, Color.Black, 0.25f);
+			}
 			else if (hover)
 			{
 				dark = Blend(light, dark, 0.5f);

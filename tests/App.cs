@@ -27,6 +27,13 @@ namespace BarFeatures.Tests
 			get { return this.Get<Bar>("barSample"); }
 		}
 
+		/// <summary>Clicks the Behavior tab of the settings bar, as the user does to reach its buttons.</summary>
+		public void ShowBehavior()
+		{
+			Group features = this.Get<Group>("groupFeatures");
+			Click(features, Middle(features.Tabs[this.Get<Page>("pageBehavior")]));
+		}
+
 		public T Get<T>(string field)
 		{
 			return (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.Form);
