@@ -80,7 +80,9 @@ namespace LidorSystems.Collector
 		private int initializing;
 
 		// Places that the mouse acts on, found by UpdateLayout.
-		internal Rectangle HeaderRect, CloseRect, MenuRect;
+		internal Rectangle HeaderRect { get; private set; }
+		internal Rectangle CloseRect { get; private set; }
+		internal Rectangle MenuRect { get; private set; }
 		internal readonly Dictionary<Group, Rectangle> GroupButtons = new Dictionary<Group, Rectangle>();
 		private Point mouse = new Point(-1, -1);
 		private Rectangle pressedRect;

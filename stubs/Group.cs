@@ -62,7 +62,9 @@ namespace LidorSystems.Collector
 		private int initializing;
 
 		// Places that the mouse acts on, found by UpdateLayout.
-		internal Rectangle HeaderRect, CloseRect, MenuRect;
+		internal Rectangle HeaderRect { get; private set; }
+		internal Rectangle CloseRect { get; private set; }
+		internal Rectangle MenuRect { get; private set; }
 		internal readonly Dictionary<Page, Rectangle> Tabs = new Dictionary<Page, Rectangle>();
 		private Point mouse = new Point(-1, -1);
 		private Point pressedAt = new Point(-1, -1);
