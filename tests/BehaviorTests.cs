@@ -12,13 +12,17 @@ namespace BarFeatures.Tests
 	/// <summary>The Behavior page: animation, and the group chosen in its Selected Group list.</summary>
 	public class BehaviorTests
 	{
-		private static long Expand(App app, Group group)
+		/// <summary>Waits for the event that ends an animation, counting the heights the group passes.</summary>
+		private static int Steps(App app, Group group, string ended)
 		{
+			int steps = 0;
+			EventHandler counted = delegate { steps++; };
+			group.Resize += counted;
 			Stopwatch watch = Stopwatch.StartNew();
-			App.Click(group, App.Middle(group.HeaderRect));
-			while (!app.Log.Contains("GroupExpanded " + group.Text) && watch.ElapsedMilliseconds < 5000)
+			while (!app.Log.Contains(ended + " " + group.Text) && watch.ElapsedMilliseconds < 5000)
 				Application.DoEvents();
-			return watch.ElapsedMilliseconds;
+			group.Resize -= counted;
+			return steps;
 		}
 
 		[Fact]
@@ -36,15 +40,16 @@ namespace BarFeatures.Tests
 				Assert.Contains("GroupExpanding group1", app.Log);
 				Assert.DoesNotContain("GroupExpanded group1", app.Log);
 				int early = group1.Height;
-				long slow = Expand(app, group1);
+				int slow = Steps(app, group1, "GroupExpanded");
 				Assert.Contains("GroupExpanded group1", app.Log);
 				Assert.True(group1.Height > early);
 				App.Click(group1, App.Middle(group1.HeaderRect));
-				while (!app.Log.Contains("GroupCollapsed group1"))
-					Application.DoEvents();
+				Steps(app, group1, "GroupCollapsed");
+				Assert.Equal(group1.HeaderRect.Height, group1.Height);
 				speed.SelectedItem = "Fast";
 				Assert.Equal(AnimationSpeed.Fast, app.Sample.AnimationSpeed);
-				Assert.True(Expand(app, group1) < slow);
+				App.Click(group1, App.Middle(group1.HeaderRect));
+				Assert.True(Steps(app, group1, "GroupExpanded") < slow);
 			}
 		}
 
