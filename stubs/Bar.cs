@@ -502,15 +502,15 @@ namespace LidorSystems.Collector
 			this.Groups.List.RemoveAt(index);
 			this.Controls.Remove(group);
 			group.Bar = null;
-			if (group == this.selectedGroup)
+			bool reselect = group == this.selectedGroup;
+			if (reselect)
 			{
 				List<Group> rest = this.Groups.List;
-				this.selectedGroup = null;
-				this.SelectedGroup = rest.Count > 0 ? rest[Math.Min(index, rest.Count - 1)] : null;
-				if (rest.Count == 0 && this.SelectedGroupChanged != null)
-					this.SelectedGroupChanged(this, new CollectorEventArgs(null));
+				this.selectedGroup = rest.Count > 0 ? rest[Math.Min(index, rest.Count - 1)] : null;
 			}
 			this.UpdateLayout();
+			if (reselect && this.SelectedGroupChanged != null)
+				this.SelectedGroupChanged(this, new CollectorEventArgs(this.selectedGroup));
 			if (this.GroupRemoved != null)
 				this.GroupRemoved(this, new CollectorEventArgs(group));
 			return true;
@@ -731,12 +731,9 @@ namespace LidorSystems.Collector
 		/// <summary>The form's colour under the bar, the bar's fill, then its BackgroundImage.</summary>
 		public void PaintBody(Graphics g)
 		{
-			int alpha = Painter.Alpha(this.transparentMode, this.transparency);
-			if (alpha < 255)
-				Painter.Behind(this, g);
 			Color light, dark;
 			this.Colors(null, out light, out dark);
-			Painter.Fill(g, this.ClientRectangle, this.style.BackgroundStyle.FillStyle, Painter.Blend(light, Color.White, 0.5f), light, alpha);
+			Painter.Body(g, this, this.transparentMode, this.transparency, this.style.BackgroundStyle.FillStyle, Painter.Blend(light, Color.White, 0.5f), light);
 			if (this.BackgroundImage != null)
 			{
 				Rectangle r = Rectangle.Inflate(this.ClientRectangle, -Painter.BorderWidth(this.borderStyle), -Painter.BorderWidth(this.borderStyle));
@@ -758,16 +755,8 @@ namespace LidorSystems.Collector
 			if (this.header)
 			{
 				this.HeaderColors(null, out light, out dark);
-				bool hover = this.HeaderRect.Contains(this.mouse);
-				HeaderStateStyle state = hover ? this.style.HeaderStyle.HoverStyle : this.style.HeaderStyle.NormalStyle;
-				Color l = light, d = dark;
-				Painter.StatePair(false, hover, ref l, ref d);
-				Painter.Face(g, this.HeaderRect, state.BackgroundStyle, l, d, this.Classic);
-				Rectangle text = this.HeaderRect;
-				text.Width = (this.MenuRect.IsEmpty ? this.CloseRect.IsEmpty ? text.Right : this.CloseRect.X : this.MenuRect.X) - text.X;
-				Painter.Caption(g, text, this.image, this.Text, this.CaptionFont, Painter.TextColor(l, d), 4);
-				Painter.Button(g, this.CloseRect, true, state.ButtonStyle, this.CloseRect.Contains(this.mouse), light, dark, this.Classic);
-				Painter.Button(g, this.MenuRect, false, state.ButtonStyle, this.MenuRect.Contains(this.mouse), light, dark, this.Classic);
+				HeaderStateStyle state = this.HeaderRect.Contains(this.mouse) ? this.style.HeaderStyle.HoverStyle : this.style.HeaderStyle.NormalStyle;
+				Painter.Header(g, this.HeaderRect, this.CloseRect, this.MenuRect, state, false, this.mouse, light, dark, this.Classic, this.image, this.Text, this.CaptionFont, 4);
 			}
 			foreach (KeyValuePair<Group, Rectangle> button in this.GroupButtons)
 			{

@@ -365,12 +365,9 @@ namespace LidorSystems.Collector
 
 		public void PaintBody(Graphics g)
 		{
-			int alpha = Painter.Alpha(this.transparentMode, this.transparency);
-			if (alpha < 255)
-				Painter.Behind(this, g);
 			Color light, dark;
 			this.Colors(false, out light, out dark);
-			Painter.Fill(g, this.ClientRectangle, this.StyleInForce.BackgroundStyle.FillStyle, light, dark, alpha);
+			Painter.Body(g, this, this.transparentMode, this.transparency, this.StyleInForce.BackgroundStyle.FillStyle, light, dark);
 		}
 
 		protected override void OnPaintBackground(PaintEventArgs e)
@@ -389,16 +386,9 @@ namespace LidorSystems.Collector
 			this.Colors(true, out light, out dark);
 			if (!this.HeaderRect.IsEmpty)
 			{
-				bool selected = bar.SelectedGroup == this, hover = this.HeaderRect.Contains(this.mouse);
-				HeaderStateStyle state = selected ? style.HeaderStyle.SelectedStyle : hover ? style.HeaderStyle.HoverStyle : style.HeaderStyle.NormalStyle;
-				Color l = light, d = dark;
-				Painter.StatePair(selected, hover, ref l, ref d);
-				Painter.Face(g, this.HeaderRect, state.BackgroundStyle, l, d, bar.Classic);
-				Rectangle text = this.HeaderRect;
-				text.Width = (this.MenuRect.IsEmpty ? this.CloseRect.IsEmpty ? text.Right : this.CloseRect.X : this.MenuRect.X) - text.X;
-				Painter.Caption(g, text, this.ImageOf(this.imageIndex), this.Text, bar.CaptionFont, Painter.TextColor(l, d), bar.Style.GroupPadding);
-				Painter.Button(g, this.CloseRect, true, state.ButtonStyle, this.CloseRect.Contains(this.mouse), light, dark, bar.Classic);
-				Painter.Button(g, this.MenuRect, false, state.ButtonStyle, this.MenuRect.Contains(this.mouse), light, dark, bar.Classic);
+				bool selected = bar.SelectedGroup == this;
+				HeaderStateStyle state = selected ? style.HeaderStyle.SelectedStyle : this.HeaderRect.Contains(this.mouse) ? style.HeaderStyle.HoverStyle : style.HeaderStyle.NormalStyle;
+				Painter.Header(g, this.HeaderRect, this.CloseRect, this.MenuRect, state, selected, this.mouse, light, dark, bar.Classic, this.ImageOf(this.imageIndex), this.Text, bar.CaptionFont, bar.Style.GroupPadding);
 			}
 			foreach (KeyValuePair<Page, Rectangle> tab in this.Tabs)
 			{

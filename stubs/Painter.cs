@@ -72,6 +72,15 @@ namespace LidorSystems.Collector
 			return transparentMode ? 255 * (100 - Math.Max(0, Math.Min(100, transparency))) / 100 : 255;
 		}
 
+		/// <summary>A body: what lies behind it while it is see-through, then its fill at that alpha.</summary>
+		internal static void Body(Graphics g, Control body, bool transparentMode, int transparency, FillStyle fillStyle, Color light, Color dark)
+		{
+			int alpha = Alpha(transparentMode, transparency);
+			if (alpha < 255)
+				Behind(body, g);
+			Fill(g, body.ClientRectangle, fillStyle, light, dark, alpha);
+		}
+
 		/// <summary>Flat is solid; the others run light to dark that way, Backward ones reversed.</summary>
 		internal static void Fill(Graphics g, Rectangle r, FillStyle fillStyle, Color light, Color dark, int alpha)
 		{
@@ -169,6 +178,22 @@ namespace LidorSystems.Collector
 			}
 			Rectangle tr = new Rectangle(x, r.Y, Math.Max(0, r.Right - x), r.Height);
 			TextRenderer.DrawText(g, text, font, tr, color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPadding);
+		}
+
+		/// <summary>
+		/// A bar's or group's header in its state: its fill, then the image and text up to the
+		/// buttons, then the close and context-menu buttons where they are shown.
+		/// </summary>
+		internal static void Header(Graphics g, Rectangle header, Rectangle close, Rectangle menu, HeaderStateStyle state, bool selected, Point mouse, Color light, Color dark, bool classic, Image image, string text, Font font, int padding)
+		{
+			Color l = light, d = dark;
+			StatePair(selected, header.Contains(mouse), ref l, ref d);
+			Face(g, header, state.BackgroundStyle, l, d, classic);
+			Rectangle room = header;
+			room.Width = (menu.IsEmpty ? close.IsEmpty ? room.Right : close.X : menu.X) - room.X;
+			Caption(g, room, image, text, font, TextColor(l, d), padding);
+			Button(g, close, true, state.ButtonStyle, close.Contains(mouse), light, dark, classic);
+			Button(g, menu, false, state.ButtonStyle, menu.Contains(mouse), light, dark, classic);
 		}
 
 		/// <summary>Width of an image and text with padding on both sides.</summary>
