@@ -2126,7 +2126,10 @@ namespace BarFeatures
 				{
 					// The chosen file's path is shown in the read-only text box next to the
 					// button.
-					this.barSample.BackgroundImage = Image.FromStream(myStream);
+					// The bar gets a copy of the image, so that the file is closed at once.
+					using (myStream)
+					using (Image picked = Image.FromStream(myStream))
+						this.barSample.BackgroundImage = new Bitmap(picked);
 					this.backImage.Text = openFileDialog1.FileName;
 				}
 			}

@@ -181,6 +181,7 @@ namespace BarFeatures.Tests
 			{
 				string file = App.PickImage(app.Get<Button>("chooseBackImage"));
 				Assert.Equal(file, app.Get<TextBox>("backImage").Text);
+				using (new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None)) { }
 				Page page1 = app.Get<Page>("page1");
 				Func<Color> pageColour = () =>
 				{
