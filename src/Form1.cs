@@ -41,7 +41,7 @@ namespace BarFeatures
 		private System.Windows.Forms.GroupBox groupBox4;
 		private System.Windows.Forms.Label label22;
 		private System.Windows.Forms.Label label13;
-		private System.Windows.Forms.Button choseImage;
+		private System.Windows.Forms.Button chooseImage;
 		private System.Windows.Forms.Label label14;
 		private System.Windows.Forms.TextBox image;
 		private System.Windows.Forms.Button chooseFont;
@@ -192,7 +192,7 @@ namespace BarFeatures
 			this.groupBox4 = new System.Windows.Forms.GroupBox();
 			this.label22 = new System.Windows.Forms.Label();
 			this.label13 = new System.Windows.Forms.Label();
-			this.choseImage = new System.Windows.Forms.Button();
+			this.chooseImage = new System.Windows.Forms.Button();
 			this.label14 = new System.Windows.Forms.Label();
 			this.image = new System.Windows.Forms.TextBox();
 			this.chooseFont = new System.Windows.Forms.Button();
@@ -732,7 +732,7 @@ namespace BarFeatures
 			this.groupBox4.BackColor = System.Drawing.Color.White;
 			this.groupBox4.Controls.Add(this.label22);
 			this.groupBox4.Controls.Add(this.label13);
-			this.groupBox4.Controls.Add(this.choseImage);
+			this.groupBox4.Controls.Add(this.chooseImage);
 			this.groupBox4.Controls.Add(this.label14);
 			this.groupBox4.Controls.Add(this.image);
 			this.groupBox4.Controls.Add(this.chooseFont);
@@ -766,16 +766,16 @@ namespace BarFeatures
 			this.label13.Text = "Font";
 			this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// choseImage
+			// chooseImage
 			// 
-			this.choseImage.BackColor = System.Drawing.SystemColors.Control;
-			this.choseImage.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.choseImage.Location = new System.Drawing.Point(214, 50);
-			this.choseImage.Name = "choseImage";
-			this.choseImage.Size = new System.Drawing.Size(26, 21);
-			this.choseImage.TabIndex = 5;
-			this.choseImage.Text = "...";
-			this.choseImage.Click += new System.EventHandler(this.choseImage_Click);
+			this.chooseImage.BackColor = System.Drawing.SystemColors.Control;
+			this.chooseImage.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.chooseImage.Location = new System.Drawing.Point(214, 50);
+			this.chooseImage.Name = "chooseImage";
+			this.chooseImage.Size = new System.Drawing.Size(26, 21);
+			this.chooseImage.TabIndex = 5;
+			this.chooseImage.Text = "...";
+			this.chooseImage.Click += new System.EventHandler(this.chooseImage_Click);
 			// 
 			// label14
 			// 
@@ -1780,7 +1780,7 @@ namespace BarFeatures
 			}
 		}
 
-		private void choseImage_Click(object sender, System.EventArgs e)
+		private void chooseImage_Click(object sender, System.EventArgs e)
 		{
 			System.IO.Stream myStream;
 			OpenFileDialog openFileDialog1 = new OpenFileDialog();

@@ -55,7 +55,7 @@ namespace BarFeatures.Tests
 		{
 			using (App app = new App())
 			{
-				string file = App.PickImage(app.Get<Button>("choseImage"));
+				string file = App.PickImage(app.Get<Button>("chooseImage"));
 				Assert.Equal(file, app.Get<TextBox>("image").Text);
 				using (Bitmap bmp = App.Draw(app.Sample))
 					Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(app.Sample.HeaderRect.X + 10, app.Sample.HeaderRect.Y + app.Sample.HeaderRect.Height / 2).ToArgb());
