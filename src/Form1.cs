@@ -88,7 +88,7 @@ namespace BarFeatures
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.CheckBox animation;
 		private System.Windows.Forms.ComboBox animSpeed;
-		private System.Windows.Forms.Label labe12;
+		private System.Windows.Forms.Label label28;
 		private LidorSystems.Collector.Group groupEvents;
 		private LidorSystems.Collector.Page pageEvents;
 		private System.Windows.Forms.Button clearList;
@@ -242,7 +242,7 @@ namespace BarFeatures
 			this.label3 = new System.Windows.Forms.Label();
 			this.animation = new System.Windows.Forms.CheckBox();
 			this.animSpeed = new System.Windows.Forms.ComboBox();
-			this.labe12 = new System.Windows.Forms.Label();
+			this.label28 = new System.Windows.Forms.Label();
 			this.group2 = new LidorSystems.Collector.Group();
 			this.page1 = new LidorSystems.Collector.Page();
 			this.page2 = new LidorSystems.Collector.Page();
@@ -937,7 +937,7 @@ namespace BarFeatures
 			this.pageBehavior.Controls.Add(this.label3);
 			this.pageBehavior.Controls.Add(this.animation);
 			this.pageBehavior.Controls.Add(this.animSpeed);
-			this.pageBehavior.Controls.Add(this.labe12);
+			this.pageBehavior.Controls.Add(this.label28);
 			this.pageBehavior.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
 			this.pageBehavior.Location = new System.Drawing.Point(1, 43);
 			this.pageBehavior.Name = "pageBehavior";
@@ -1366,15 +1366,15 @@ namespace BarFeatures
 			this.animSpeed.Text = "Normal";
 			this.animSpeed.SelectedIndexChanged += new System.EventHandler(this.animSpeed_SelectedIndexChanged);
 			// 
-			// labe12
+			// label28
 			// 
-			this.labe12.BackColor = System.Drawing.Color.Transparent;
-			this.labe12.Location = new System.Drawing.Point(98, 12);
-			this.labe12.Name = "labe12";
-			this.labe12.Size = new System.Drawing.Size(40, 22);
-			this.labe12.TabIndex = 4;
-			this.labe12.Text = "Speed";
-			this.labe12.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.label28.BackColor = System.Drawing.Color.Transparent;
+			this.label28.Location = new System.Drawing.Point(98, 12);
+			this.label28.Name = "label28";
+			this.label28.Size = new System.Drawing.Size(40, 22);
+			this.label28.TabIndex = 4;
+			this.label28.Text = "Speed";
+			this.label28.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// group2
 			// 
